@@ -293,22 +293,22 @@ namespace Ixtelin.Synapse3.Model
         /// <summary>
         /// GamingMode settings 
         /// </summary>
-        private GamingModeModel objGamingModeModel;
+        private GamingModeModel.GamingModeModel objGamingModeModel;
 
         /// <summary>
         /// Sensitivity Polling rate settings
         /// </summary>
-        private SensitivityPollingRateModel objSensitivityPollingRateModel;
+        private SensitivityPollingRateModel.SensitivityPollingRateModel objSensitivityPollingRateModel;
 
         /// <summary>
         /// allowing access to the Brightness from MayaTEV2View.
         /// </summary>
-        private BrightnessModel brightnessModel;
+        private BrightnessModel.BrightnessModel brightnessModel;
 
         /// <summary>
         /// allowing access to the Lighting from MayaTEV2View.
         /// </summary>
-        private LightingModel objLightingModel;
+        private LightingModel.LightingModel objLightingModel;
 
         /// <summary>
         /// MayaTEV2 profile model constructor
@@ -317,13 +317,13 @@ namespace Ixtelin.Synapse3.Model
         {
             objButtonGroup = new ButtonGroup();
             objButtonGroupList = new ObservableCollection<ButtonGroup>();
-            objGamingModeModel = new GamingModeModel();
-            objSensitivityPollingRateModel = new SensitivityPollingRateModel();
+            objGamingModeModel = new GamingModeModel.GamingModeModel();
+            objSensitivityPollingRateModel = new SensitivityPollingRateModel.SensitivityPollingRateModel();
             isDualMode = false;
             objProfile = new Profile();
             isTopViewActive = true;
-            objLightingModel = new LightingModel();
-            brightnessModel = new BrightnessModel();
+            objLightingModel = new LightingModel.LightingModel();
+            brightnessModel = new BrightnessModel.BrightnessModel();
             isDragged = false;
             try
             {
@@ -468,7 +468,7 @@ namespace Ixtelin.Synapse3.Model
             }
         }
 
-        public SensitivityPollingRateModel GetSensitivityPollingRate
+        public SensitivityPollingRateModel.SensitivityPollingRateModel GetSensitivityPollingRate
         {
             get
             {
@@ -484,7 +484,7 @@ namespace Ixtelin.Synapse3.Model
                 }
             }
         }
-        public LightingModel GetLighting
+        public LightingModel.LightingModel GetLighting
         {
             get
             {
@@ -504,7 +504,7 @@ namespace Ixtelin.Synapse3.Model
         /// <summary>
         /// attribute for BrightnessModel.
         /// </summary>
-        public BrightnessModel GetBrightness
+        public BrightnessModel.BrightnessModel GetBrightness
         {
             get
             {
