@@ -443,7 +443,7 @@ namespace Ixtelin.Synapse3.Model
                 if (objProfile != value)
                 {
                     var oldValue = objProfile;
-                    profileNameLocal = objProfile.Name;
+                    profileNameLocal = value.Name;
                     objProfile = value;
                     UpdatePollRateList();
                     OnPropertyChanged(nameof(DeviceProfile), oldValue, value);
