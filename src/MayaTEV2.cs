@@ -335,7 +335,7 @@ namespace Ixtelin.Synapse3.Model
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                System.Diagnostics.Trace.TraceError(ex.ToString());
             }
         }
 
